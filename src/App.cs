@@ -26,13 +26,14 @@ namespace WpfApplication1
         public static void Initialize()
         {
             // ReactiveUI routes unhandled pipeline errors to this observer; NotifyOn makes it run
-            // on the UI thread. Handle ignores the exception, so errors are swallowed.
-            RxApp.DefaultExceptionHandler = Observer.Create<Exception>(ex => Handle()).NotifyOn(
+            // on the UI thread. Handle shows the exception's message to the user.
+            RxApp.DefaultExceptionHandler = Observer.Create<Exception>(ex => Handle(ex)).NotifyOn(
                 RxApp.MainThreadScheduler);
         }
 
-        private static void Handle()
+        private static void Handle(Exception ex)
         {
+            MessageBox.Show(ex.Message);
         }
     }
 }
